@@ -20,11 +20,11 @@ namespace kumo
                 array = (string[])Utils.CopyArray((Array)array, new string[count + 1]);
                 if (position == 0)
                 {
-                    array[count] = VBStrings.Mid(strSrc, start);
+                    array[count] = Strings.Mid(strSrc, start);
                     // The loop condition sees position 0, so the remainder is the last element.
                     continue;
                 }
-                array[count] = VBStrings.Mid(strSrc, start, position - start);
+                array[count] = Strings.Mid(strSrc, start, position - start);
                 count++;
                 start = position + 1;
                 // Skips runs of the delimiter; Mid past the end returns an empty string, stopping
