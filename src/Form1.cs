@@ -329,12 +329,8 @@ public partial class Form1 : Form
                         dblP1 = (double[,])Utils.CopyArray(dblP1, new double[3, intCut + 1]);
                         dblP1[1, intCut] = dblP1[1, 1];
                         dblP1[2, intCut] = dblP1[2, 1];
-                        dblP1[1, 4] = dblP1[1, 1];
-                        dblP1[2, 4] = dblP1[2, 2];
-                        dblP1[1, 3] = dblP1[1, 2];
-                        dblP1[2, 3] = dblP1[2, 2];
-                        dblP1[1, 2] = dblP1[1, 3];
-                        dblP1[2, 2] = dblP1[2, 1];
+                        // Points 2 to 4 already hold the corners set above; setting them again from
+                        // the moved points would fold the rectangle onto its first edge.
                     }
                     else if (tr == df)
                     {
