@@ -123,9 +123,10 @@ namespace kumo.Tests
         {
             File.WriteAllLines("kumo_.dat", new[] { "雲マーク", "2", "3", "2", "1", "0", "1", "1", "0", "1" });
             const string saved = "06|3|2|1|Unchecked|Checked|Checked|Unchecked|Checked";
-            Assert.Equal(saved, Shown(Open("1", Jwc("0", Ones, "0,0", "60,0"))));
+            var form = Open("1", Jwc("0", Ones, "0,0", "60,0"));
+            Assert.Equal(saved, Shown(form));
 
-            Run(Application.OpenForms.Cast<Form1>().Single());
+            Run(form);
 
             Assert.Empty(Application.OpenForms);
             Assert.Equal(saved, Shown(Open("1", Jwc("0", Ones, "0,0", "60,0"))));
