@@ -122,14 +122,15 @@ namespace kumo.Tests
         public void StartShowsTheSavedSettingsAndRunSavesThem()
         {
             File.WriteAllLines("kumo_.dat", new[] { "雲マーク", "2", "3", "2", "1", "0", "1", "1", "0", "1" });
-            const string saved = "06|3|2|1|Unchecked|Checked|Checked|Unchecked|Checked";
             var form = Open("1", Jwc("0", Ones, "0,0", "60,0"));
-            Assert.Equal(saved, Shown(form));
+            Assert.Equal("06|3|2|1|Unchecked|Checked|Checked|Unchecked|Checked", Shown(form));
 
+            form.TextBox2.Text = "4";
+            form.CheckBox2.Checked = false;
             Run(form);
 
             Assert.Empty(Application.OpenForms);
-            Assert.Equal(saved, Shown(Open("1", Jwc("0", Ones, "0,0", "60,0"))));
+            Assert.Equal("06|3|4|1|Unchecked|Unchecked|Checked|Unchecked|Checked", Shown(Open("1", Jwc("0", Ones, "0,0", "60,0"))));
             Assert.Empty(messages);
         }
 
