@@ -10,7 +10,6 @@ namespace kumo.My
         public MyApplication()
         {
             SaveMySettingsOnExit = true;
-            ShutdownStyle = ShutdownMode.AfterMainFormCloses;
         }
 
         protected override void OnCreateMainForm()
