@@ -488,12 +488,12 @@ public partial class Form1 : Form
                 if (dblP1ox == 0.0 & dblP1oy > 0.0)
                 {
                     dblKaku2 = 90.0;
-                    ev[i + 1] = Math.Atan(1.0) / 2.0;
+                    ev[i + 1] = -2.0 * Math.Atan(1.0);
                 }
                 else if (dblP1ox == 0.0 & dblP1oy < 0.0)
                 {
-                    dblKaku2 = -90.0;
-                    ev[i + 1] = -2.0 * Math.Atan(1.0);
+                    dblKaku2 = 90.0;
+                    ev[i + 1] = 2.0 * Math.Atan(1.0);
                 }
                 else
                 {
