@@ -26,12 +26,12 @@ namespace kumo
                 }
                 array[count] = Strings.Mid(strSrc, start, position - start);
                 count++;
-                start = position + 1;
+                start = position + Strings.Len(strDelimiter);
                 // Skips runs of the delimiter; Mid past the end returns an empty string, stopping
                 // this loop.
-                while (Operators.CompareString(Strings.Mid(strSrc, start, 1), strDelimiter, false) == 0)
+                while (Operators.CompareString(Strings.Mid(strSrc, start, Strings.Len(strDelimiter)), strDelimiter, false) == 0)
                 {
-                    start++;
+                    start += Strings.Len(strDelimiter);
                 }
             } while (position != 0);
             return array;
