@@ -146,8 +146,7 @@ public partial class Form1 : Form
             return false;
         }
 
-        var fillChecked = CheckBox4.Checked;
-        if (fillChecked && Conversion.Val(TextBox3.Text) == 0.0)
+        if (CheckBox4.Checked && Conversion.Val(TextBox3.Text) == 0.0)
         {
             TextBox3.Focus();
             TextBox3.SelectAll();
@@ -189,7 +188,7 @@ public partial class Form1 : Form
         double[] ev = { 0, 0, 0 };
         if (!InputCheck())
         {
-            Interaction.MsgBox(strErr_mes[(int)bytErr_no], MsgBoxStyle.Critical, Text);
+            Interaction.MsgBox(strErr_mes[bytErr_no], MsgBoxStyle.Critical, Text);
             return;
         }
 
@@ -566,8 +565,7 @@ public partial class Form1 : Form
         {
             // The line-width command is put at the start of the buffer so it applies to every
             // element written after it.
-            var q = (int)Math.Round(Conversion.Val(TextBox2.Text));
-            strWbuff.Insert(0, "lw" + Conversions.ToString(q) + "\r\n");
+            strWbuff.Insert(0, "lw" + Conversions.ToString((int)Math.Round(Conversion.Val(TextBox2.Text))) + "\r\n");
         }
 
         Write_tenp();
@@ -577,10 +575,10 @@ public partial class Form1 : Form
 
     private void Load_Setting()
     {
-        short n1 = 0;
+        int n1 = 0;
         try
         {
-            n1 = (short)FileSystem.FreeFile();
+            n1 = FileSystem.FreeFile();
             // Settings are read line by line in the same order Save_setting writes them; changing
             // one order without the other misaligns every later field.
             FileSystem.FileOpen(n1, strFoldName + "kumo_.dat", OpenMode.Input, OpenAccess.Read);
@@ -640,10 +638,10 @@ public partial class Form1 : Form
 
     private void Save_setting()
     {
-        short n1 = 0;
+        int n1 = 0;
         try
         {
-            n1 = (short)FileSystem.FreeFile();
+            n1 = FileSystem.FreeFile();
             FileSystem.FileOpen(n1, strFoldName + "kumo_.dat", OpenMode.Output, OpenAccess.Write);
             // The form title is written first as the marker that Load_Setting checks for.
             FileSystem.PrintLine(n1, Text);
@@ -693,13 +691,12 @@ public partial class Form1 : Form
 
     private void CheckBox1_CheckedChanged(object eventSender, EventArgs eventArgs)
     {
-        var isChecked = CheckBox1.Checked;
-        if (!isChecked)
+        if (!CheckBox1.Checked)
         {
             TextBox1.Enabled = false;
             ComboBox1.Enabled = false;
         }
-        else if (isChecked)
+        else if (CheckBox1.Checked)
         {
             TextBox1.Text = Conversions.ToString(2.5);
             TextBox1.Enabled = true;
@@ -851,24 +848,21 @@ public partial class Form1 : Form
     {
         if (intCut >= 2)
         {
+            // Fill polygons fan out from point 1, each taking up to three following points, so
+            // the fill only follows the outline correctly for shapes without reflex turns, as
+            // the message in Button3_Click tells the user.
+            for (var n = 2; n <= intCut; n += 2)
             {
-                var intEnd = intCut;
-                // Fill polygons fan out from point 1, each taking up to three following points, so
-                // the fill only follows the outline correctly for shapes without reflex turns, as
-                // the message in Button3_Click tells the user.
-                for (var n = 2; n <= intEnd; n += 2)
+                if (n + 1 <= intCut)
                 {
-                    if (n + 1 <= intCut)
+                    Sc_write_buff_2 = Sc_write_buff_2 + "sl " + Conversions.ToString(dblP1[1, 1]) + " " + Conversions.ToString(dblP1[2, 1]) + " " + Conversions.ToString(dblP1[1, n]) + " " + Conversions.ToString(dblP1[2, n]) + " " + Conversions.ToString(dblP1[1, n + 1]) + " " + Conversions.ToString(dblP1[2, n + 1]) + " ";
+                    if (n + 2 <= intCut)
                     {
-                        Sc_write_buff_2 = Sc_write_buff_2 + "sl " + Conversions.ToString(dblP1[1, 1]) + " " + Conversions.ToString(dblP1[2, 1]) + " " + Conversions.ToString(dblP1[1, n]) + " " + Conversions.ToString(dblP1[2, n]) + " " + Conversions.ToString(dblP1[1, n + 1]) + " " + Conversions.ToString(dblP1[2, n + 1]) + " ";
-                        if (n + 2 <= intCut)
-                        {
-                            Sc_write_buff_2 = Sc_write_buff_2 + Conversions.ToString(dblP1[1, n + 2]) + " " + Conversions.ToString(dblP1[2, n + 2]) + "\r\n";
-                        }
-                        else
-                        {
-                            Sc_write_buff_2 = Sc_write_buff_2 + "\r\n";
-                        }
+                        Sc_write_buff_2 = Sc_write_buff_2 + Conversions.ToString(dblP1[1, n + 2]) + " " + Conversions.ToString(dblP1[2, n + 2]) + "\r\n";
+                    }
+                    else
+                    {
+                        Sc_write_buff_2 = Sc_write_buff_2 + "\r\n";
                     }
                 }
             }
@@ -900,36 +894,29 @@ public partial class Form1 : Form
 
     public double Do_to_Radian(double Input_Kakudo)
     {
-        var Output_Kakudo = Input_Kakudo * Math.PI / 180.0;
-        return Output_Kakudo;
+        return Input_Kakudo * Math.PI / 180.0;
     }
 
     public void Calc_Circle()
     {
-        double dblH;
         var dblRx = dblP1[1, 1];
         var dblRy = dblP1[2, 1];
-        double dblKakusa, dblM;
+        double dblKakusa;
         var dblD = Math.Sqrt(Math.Pow(dblP1[1, 2] - dblP1[1, 1], 2.0) + Math.Pow(dblP1[2, 2] - dblP1[2, 1], 2.0));
         // This is the circumference; it is divided by the pitch to get the number of arcs.
         // Example: radius 10 and pitch 10 give 62.83, so 7 arcs.
         dblKakusa = 2.0 * Math.PI * dblD;
-        dblH = Conversion.Val(strHs[(int)Math.Round(Conversion.Val("&h" + strLgn) + 1.0)]);
-        dblM = dblG1;
-        var intCan1 = (int)Math.Round(Conversion.Int(dblKakusa / dblM) + 1.0);
+        var intCan1 = (int)Math.Round(Conversion.Int(dblKakusa / dblG1) + 1.0);
         dblP1 = (double[,])Utils.CopyArray(dblP1, new double[3, intCan1 + 1 + 1]);
         intCut = intCan1 + 1;
         dblP1[1, 1] = dblRx + dblD;
         dblP1[2, 1] = dblRy;
+        for (var n1 = 1; n1 <= intCan1; n1++)
         {
-            var intEnd = intCan1;
-            for (var n1 = 1; n1 <= intEnd; n1++)
-            {
-                // Points are placed going clockwise from the starting point at angle 0, so the
-                // bulges face the same way as on the other shapes.
-                dblP1[1, n1 + 1] = dblRx + dblD * Math.Cos((360.0 - 360.0 / intCan1 * n1) * Math.PI / 180.0);
-                dblP1[2, n1 + 1] = dblRy + dblD * Math.Sin((360.0 - 360.0 / intCan1 * n1) * Math.PI / 180.0);
-            }
+            // Points are placed going clockwise from the starting point at angle 0, so the
+            // bulges face the same way as on the other shapes.
+            dblP1[1, n1 + 1] = dblRx + dblD * Math.Cos((360.0 - 360.0 / intCan1 * n1) * Math.PI / 180.0);
+            dblP1[2, n1 + 1] = dblRy + dblD * Math.Sin((360.0 - 360.0 / intCan1 * n1) * Math.PI / 180.0);
         }
 
         // The last point repeats the first so the circle closes.

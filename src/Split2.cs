@@ -17,7 +17,7 @@ namespace kumo
                 // InStr is 1-based and returns 0 when no delimiter remains, which ends the loop.
                 position = Strings.InStr(start, strSrc, strDelimiter, CompareMethod.Binary);
                 // Grows the array by one slot per pass, keeping earlier pieces.
-                array = (string[])Utils.CopyArray((Array)array, new string[count + 1]);
+                array = (string[])Utils.CopyArray(array, new string[count + 1]);
                 if (position == 0)
                 {
                     array[count] = Strings.Mid(strSrc, start);
