@@ -1,16 +1,12 @@
 #pragma warning disable CS0414, CS1591, CS0169, CS0649, CS8618, CS8619, CS8625, CS8632, CA1416, CA2211, CS8981, IDE0060, IDE0025, CS8612
 namespace kumo;
 
-using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Binding = System.Windows.Forms.Binding;
 
 [DesignerGenerated()]
 public partial class Form1 : Form

@@ -4,8 +4,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Drawing;
 using System.IO;
-using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -112,7 +110,7 @@ public partial class Form1 : Form
 
     private bool blnCheckState;
 
-    private System.Text.StringBuilder strWbuff = new();
+    private StringBuilder strWbuff = new();
 
     private jwc_tenp_read CL = new();
 

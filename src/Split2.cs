@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using System;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace kumo
