@@ -1,4 +1,4 @@
-#pragma warning disable CS0414, CS1591, CS0169, CS0649, CS8618, CS8619, CS8625, CS8632, CA1416, CA2211, CS8981, IDE0060, IDE0025, CS8612
+#pragma warning disable CS0414, CS0169
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
