@@ -207,9 +207,9 @@ public partial class Form1 : Form
         var n1 = Information.UBound(CL.JwcTempData.SudtHeader.strHp, 2);
         dblP1 = new double[3, n1 + 1];
         for (var n2 = 1; n2 <= 2; n2++)
-        { // Y
+        {
             for (var n3 = 1; n3 <= n1; n3++)
-            { // X
+            {
                 dblP1[n2, n3] = Conversions.ToDouble(CL.JwcTempData.SudtHeader.strHp[n2, n3]);
             }
         }
@@ -222,7 +222,7 @@ public partial class Form1 : Form
         // Bulge ratio: bulge length over pitch, with a tiny amount taken off so a bulge of exactly
         // half the pitch stays below the limit. Example: bulge 5 and pitch 10 at scale 1 give
         // about 0.4999999.
-        dblM1 = (Conversion.Val (TextBox1.Text) - 1E-06) * dblBairitu / dblG1;
+        dblM1 = (Conversion.Val(TextBox1.Text) - 1E-06) * dblBairitu / dblG1;
         if (CheckBox6.Checked)
         {
             b = dblBairitu * Conversion.Val(TextBox3.Text);
@@ -234,7 +234,7 @@ public partial class Form1 : Form
             intCut = 2;
         // The first command-line argument after the program path selects the shape: "1" polyline,
         // "2" rectangle from two corners, "3" circle from centre and a point on it.
-        switch (strCommand [1])
+        switch (strCommand[1])
         {
             case "1":
                 {
