@@ -181,7 +181,7 @@ public partial class Form1 : Form
     private void Button1_Click(object eventSender, EventArgs eventArgs)
     {
         double b = 0, e = 0, k, m;
-        bool df = true, tr;
+        bool tr;
         double[] dr = { 0, 0, 0 };
         double[] ev = { 0, 0, 0 };
         if (!InputCheck())
@@ -329,7 +329,7 @@ public partial class Form1 : Form
                         // Points 2 to 4 already hold the corners set above; setting them again from
                         // the moved points would fold the rectangle onto its first edge.
                     }
-                    else if (tr == df)
+                    else if (tr)
                     {
                         // With both edges long enough, each corner is cut back by one arc length,
                         // producing a nine-point outline, so the arcs meet the corners without a
